@@ -1,0 +1,75 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DalteRex;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace VideoPlayerTests
+{
+    /// <summary>
+    /// A Form holding one VideoPlayer, as a host program has it, on a WinForms thread shared by
+    /// all the tests; calls reach the control on that thread.
+    /// </summary>
+    sealed class Host : IDisposable
+    {
+        public static readonly string Clip = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "clip.mp4");
+        private static readonly Control ui = startUiThread();
+        private readonly Form form;
+        public readonly VideoPlayer Player;
+
+        public Host(Func<VideoPlayer> make = null)
+        {
+            this.Player = this.Get(make ?? (() => new VideoPlayer { Dock = DockStyle.Fill }));
+            this.form = this.Get(() => new Form { Width = 880, Height = 620 });
+            this.Do(() => { this.form.Controls.Add(this.Player); this.form.Show(); });
+        }
+
+        private static Control startUiThread()
+        {
+            var ready = new ManualResetEvent(false);
+            Control control = null;
+            var thread = new Thread(() =>
+            {
+                control = new Control();
+                control.CreateControl();
+                ready.Set();
+                Application.Run();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+            return control;
+        }
+
+        public T Get<T>(Func<T> f) { return (T)ui.Invoke(f); }
+
+        public void Do(Action a) { ui.Invoke(a); }
+
+        public T Find<T>(string name) where T : Control { return (T)this.Player.Controls.Find(name, true)[0]; }
+
+        public void Click(string name) { this.Do(() => this.Find<Button>(name).PerformClick()); }
+
+        /// <summary>Calls a private handler of the control, where WinForms has no public way to fire it.</summary>
+        public void Call(string handler, params object[] args)
+        {
+            this.Do(() => typeof(VideoPlayer).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this.Player, args));
+        }
+
+        public void WaitFor(Func<bool> condition, string what, int seconds = 15)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!this.Get(condition))
+            {
+                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out waiting for " + what);
+                Thread.Sleep(50);
+            }
+        }
+
+        public void Dispose() { this.Do(this.form.Dispose); }
+    }
+}
