@@ -376,11 +376,11 @@ namespace DalteRex
         }
 
         /// <summary>
-        /// The bar Maximum is the new length divided by 10000, floored at 0. For example, a length
-        /// of 60000 gives a Maximum of 6. Every Value written to the bar elsewhere is first capped
-        /// to this Maximum or the write throws.
+        /// The bar Maximum is the new length in ms, floored at 0, so that the bar counts ms like
+        /// Time. Every Value written to the bar elsewhere is first capped to this Maximum or the
+        /// write throws.
         /// </summary>
-        private void vlcControl_LengthChanged(object sender, Vlc.DotNet.Core.VlcMediaPlayerLengthChangedEventArgs e) { this.videoTrackBar.Maximum = Math.Max(0, (int)e.NewLength / 10000); }
+        private void vlcControl_LengthChanged(object sender, Vlc.DotNet.Core.VlcMediaPlayerLengthChangedEventArgs e) { this.videoTrackBar.Maximum = Math.Max(0, (int)e.NewLength); }
 
         private void vlcControl_EndReached(object sender, Vlc.DotNet.Core.VlcMediaPlayerEndReachedEventArgs e)
         {
@@ -538,7 +538,7 @@ namespace DalteRex
         {
             // Maps the click's x offset to a time: fraction of the bar width times Length, capped
             // at the bar Maximum. For example, a click at x=429 on an 858-wide bar of a 60000 ms
-            // clip gives 30000, which is then cut to Maximum if Maximum is smaller.
+            // clip gives 30000.
             long seconds = (long)Math.Min((e.X / (decimal)this.videoTrackBar.Width) * vlcControl.Length, this.videoTrackBar.Maximum);
             this.videoTrackBar.Value = (int)seconds;
             vlcControl.Time = seconds;

@@ -53,7 +53,8 @@ namespace Vlc.DotNet.Forms
             player.EndReached += (s, e) => post(() => EndReached?.Invoke(this, new VlcMediaPlayerEndReachedEventArgs()));
             player.Playing += (s, e) => post(() => Playing?.Invoke(this, new VlcMediaPlayerPlayingEventArgs()));
             player.Paused += (s, e) => post(() => Paused?.Invoke(this, new VlcMediaPlayerPausedEventArgs()));
-            player.Stopped += (s, e) => post(() => Stopped?.Invoke(this, new VlcMediaPlayerStoppedEventArgs()));
+            // libvlc follows EndReached with Stopped; the end of the media is told by EndReached alone.
+            player.Stopped += (s, e) => post(() => { if (State != MediaStates.Ended) Stopped?.Invoke(this, new VlcMediaPlayerStoppedEventArgs()); });
             player.Opening += (s, e) => post(() => Opening?.Invoke(this, new VlcMediaPlayerOpeningEventArgs()));
             player.MediaChanged += (s, e) => post(() => MediaChanged?.Invoke(this, new VlcMediaPlayerMediaChangedEventArgs()));
             player.Vout += (s, e) => post(() => VideoOutChanged?.Invoke(this, new VlcMediaPlayerVideoOutChangedEventArgs()));

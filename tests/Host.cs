@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DalteRex;
+using Vlc.DotNet.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -49,6 +50,9 @@ namespace VideoPlayerTests
         public T Get<T>(Func<T> f) { return (T)ui.Invoke(f); }
 
         public void Do(Action a) { ui.Invoke(a); }
+
+        /// <summary>The VLC control that the player has built into its video panel.</summary>
+        public VlcControl Vlc { get { return (VlcControl)this.Find<Panel>("videoPanel").Controls[0]; } }
 
         public T Find<T>(string name) where T : Control { return (T)this.Player.Controls.Find(name, true)[0]; }
 
