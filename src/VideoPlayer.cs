@@ -75,10 +75,9 @@ namespace DalteRex
         public VideoPlayer(DockStyle dock, string[] options)
         {
             InitializeComponent();
-            // This constructor does not call initVideoPlayer, so it relies on the shared static
-            // control already existing.
-            vlcControl.VlcMediaplayerOptions = options;
-            vlcControl.VlcLibDirectory = new DirectoryInfo(this.vlcLibraryPath);
+            // The player takes the dock, and builds its own VLC control with these options.
+            this.Dock = dock;
+            this.initVideoPlayer(options);
         }
 
         public VideoPlayer()
