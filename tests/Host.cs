@@ -64,12 +64,12 @@ namespace VideoPlayerTests
             this.Do(() => typeof(VideoPlayer).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this.Player, args));
         }
 
-        public void WaitFor(Func<bool> condition, string what, int seconds = 15)
+        public void WaitFor(Func<bool> condition, string what)
         {
             var watch = Stopwatch.StartNew();
             while (!this.Get(condition))
             {
-                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out waiting for " + what);
+                Assert.True(watch.Elapsed.TotalSeconds < 15, "timed out waiting for " + what);
                 Thread.Sleep(50);
             }
         }
