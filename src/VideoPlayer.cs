@@ -35,7 +35,9 @@ namespace DalteRex
         private void initVideoPlayer(string[] options = null)
         {
             this.SuspendLayout();
-            // Any earlier VLC control is removed from the panel before the new one is added.
+            // Any earlier VLC control is disposed, which frees its player, and removed from the panel
+            // before the new one is added.
+            foreach (Control oldControl in this.videoPanel.Controls.Cast<Control>().ToArray()) { oldControl.Dispose(); }
             this.videoPanel.Controls.Clear();
             vlcControl = new VlcControl
             {
@@ -103,9 +105,8 @@ namespace DalteRex
                 "--contrast=" + Math.Max(0, Math.Min((double)this.contrastUpDown.Value, 2)),
                 "--saturation=" + Math.Max(0, Math.Min((double)this.saturationUpDown.Value, 3)),
                 "--hue=" + Math.Max(0, Math.Min((double)this.hueUpDown.Value, 360)),
-                "--gamma=" + Math.Max(0, Math.Min((double)this.gammaUpDown.Value, 10)),
-                otherOptions == null ? "" : String.Join(",", otherOptions)
-            };
+                "--gamma=" + Math.Max(0, Math.Min((double)this.gammaUpDown.Value, 10))
+            }.Concat(otherOptions ?? new string[0]).ToArray();
         }
 
         private void playButton_Click(object sender, EventArgs e)
@@ -315,7 +316,7 @@ namespace DalteRex
             // This rebuilds the player with the magnify filter. Because buildVlcOptions reads the
             // up-down values, the current adjustments carry into the new instance, which then
             // reloads the current file from the start.
-            this.initVideoPlayer(new string[] { "--video-filter=magnify" });
+            this.initVideoPlayer(new string[] { "--video-filter=adjust:magnify" });
             this.LoadAndPlayVideo(this.currentVideoFilePath, brightenVideo);
         }
 
@@ -325,7 +326,7 @@ namespace DalteRex
             // vlcControl and the file system are touched.
             ThreadPool.QueueUserWorkItem(arg =>
             {
-                if (vlcControl != null)
+                if (vlcControl != null && vlcControl.GetCurrentMedia() != null)
                 {
                     var saveLocation = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + Path.DirectorySeparatorChar + "Snapshots" + Path.DirectorySeparatorChar;
                     if (!Directory.Exists(saveLocation)) { Directory.CreateDirectory(saveLocation); }
@@ -383,10 +384,10 @@ namespace DalteRex
 
         private void vlcControl_EndReached(object sender, Vlc.DotNet.Core.VlcMediaPlayerEndReachedEventArgs e)
         {
-            // This runs on a pool thread, off the thread that raised the event. If loop is on, it
-            // rewinds and plays again. If not, it moves the bar to its end so that Play will
-            // restart the clip.
-            ThreadPool.QueueUserWorkItem(arg =>
+            // This is posted to the control's own thread, to run after the event has returned. If
+            // loop is on, it rewinds and plays again. If not, it moves the bar to its end so that
+            // Play will restart the clip.
+            this.BeginInvoke((MethodInvoker)(() =>
             {
                 if (vlcControl != null)
                 {
@@ -403,7 +404,7 @@ namespace DalteRex
                     }
                     this.updatePlayButton();
                 }
-            });
+            }));
         }
 
         private void trackBar1_Scroll(object sender, EventArgs e)
@@ -458,12 +459,13 @@ namespace DalteRex
 
         private void volumeTrackBar_Scroll(object sender, EventArgs e)
         {
+            int volume = this.volumeTrackBar.Value;
             ThreadPool.QueueUserWorkItem(arg =>
             {
                 if (vlcControl != null)
                 {
                     // Set the vlcControl's Volume by scrolling.
-                    vlcControl.Audio.Volume = this.volumeTrackBar.Value;
+                    vlcControl.Audio.Volume = volume;
                 }
             });
         }

@@ -62,7 +62,7 @@ namespace VideoPlayerTests
 
                 host.Click("vlcMagnifyButton");
                 Assert.NotSame(before, host.Vlc);
-                Assert.Contains("--video-filter=magnify", host.Vlc.VlcMediaplayerOptions);
+                Assert.Contains("--video-filter=adjust:magnify", host.Vlc.VlcMediaplayerOptions);
                 host.WaitFor(() => VideoPlayer.IsPlaying && host.Vlc.Time >= 0 && host.Vlc.Time < 2000, "playback from the start");
                 Assert.Equal(1.3f, adjustments(host)[0]);
             }

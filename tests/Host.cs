@@ -32,6 +32,8 @@ namespace VideoPlayerTests
 
         private static Control startUiThread()
         {
+            // As under a debugger on .NET, a control's window touched off its own thread throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
             var ready = new ManualResetEvent(false);
             Control control = null;
             var thread = new Thread(() =>
