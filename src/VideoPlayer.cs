@@ -326,7 +326,8 @@ namespace DalteRex
             // vlcControl and the file system are touched.
             ThreadPool.QueueUserWorkItem(arg =>
             {
-                if (vlcControl != null && vlcControl.GetCurrentMedia() != null)
+                var media = vlcControl == null ? null : vlcControl.GetCurrentMedia();
+                if (media != null)
                 {
                     var saveLocation = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + Path.DirectorySeparatorChar + "Snapshots" + Path.DirectorySeparatorChar;
                     if (!Directory.Exists(saveLocation)) { Directory.CreateDirectory(saveLocation); }
@@ -334,7 +335,7 @@ namespace DalteRex
                     // The snapshot file is named after the current media title and saved under
                     // Pictures\Snapshots. If that name is taken, a numeric suffix " [n]" is added,
                     // starting at 1 and counting up to the first free name.
-                    saveLocation += Path.GetFileNameWithoutExtension(vlcControl.GetCurrentMedia().Title);
+                    saveLocation += Path.GetFileNameWithoutExtension(media.Title);
                     string extension = ".jpg";
                     if (File.Exists(saveLocation + extension))
                     {
