@@ -36,16 +36,19 @@ namespace VideoPlayerTests
             Control.CheckForIllegalCrossThreadCalls = true;
             var ready = new ManualResetEvent(false);
             Control control = null;
+            Exception failure = null;
             var thread = new Thread(() =>
             {
-                control = new Control();
-                control.CreateControl();
+                // A thread that cannot reach the display hands its failure on, rather than leave the tests waiting.
+                try { control = new Control(); control.CreateControl(); }
+                catch (Exception e) { failure = e; }
                 ready.Set();
-                Application.Run();
+                if (failure == null) { Application.Run(); }
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.WaitOne();
+            if (failure != null) { throw new InvalidOperationException("the UI thread could not start", failure); }
             return control;
         }
 
