@@ -457,7 +457,7 @@ namespace DalteRex
             this.videoTrackBar.Size = new System.Drawing.Size(858, 21);
             this.videoTrackBar.TabIndex = 1;
             this.videoTrackBar.TickStyle = System.Windows.Forms.TickStyle.None;
-            this.videoTrackBar.Scroll += new System.EventHandler(this.trackBar1_Scroll);
+            this.videoTrackBar.Scroll += new System.EventHandler(this.videoTrackBar_Scroll);
             this.videoTrackBar.MouseDown += new System.Windows.Forms.MouseEventHandler(this.videoTrackBar_MouseDown);
             // 
             // VideoPlayer

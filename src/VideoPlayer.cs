@@ -408,7 +408,7 @@ namespace DalteRex
             }));
         }
 
-        private void trackBar1_Scroll(object sender, EventArgs e)
+        private void videoTrackBar_Scroll(object sender, EventArgs e)
         {
             TrackBar scrollBar = (TrackBar)sender;
 

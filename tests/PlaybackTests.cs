@@ -94,7 +94,7 @@ namespace VideoPlayerTests
                 host.Do(host.Player.Pause);
 
                 host.Do(() => bar.Value = 8000);
-                host.Call("trackBar1_Scroll", bar, EventArgs.Empty);
+                host.Call("videoTrackBar_Scroll", bar, EventArgs.Empty);
                 host.WaitFor(() => Math.Abs(host.Vlc.Time - 8000) < 300, "the time scrolled to");
 
                 var click = new MouseEventArgs(MouseButtons.Left, 1, host.Get(() => bar.Width) / 4, 5, 0);
