@@ -361,7 +361,7 @@ namespace DalteRex
             this.adjustVideo();
         }
 
-        private void vlcControl_PositionChanged(object sender, Vlc.DotNet.Core.VlcMediaPlayerPositionChangedEventArgs be)
+        private void vlcControl_PositionChanged(object sender, Vlc.DotNet.Core.VlcMediaPlayerPositionChangedEventArgs e)
         {
             try
             {
@@ -541,9 +541,9 @@ namespace DalteRex
             // Maps the click's x offset to a time: fraction of the bar width times Length, capped
             // at the bar Maximum. For example, a click at x=429 on an 858-wide bar of a 60000 ms
             // clip gives 30000.
-            long seconds = (long)Math.Min((e.X / (decimal)this.videoTrackBar.Width) * vlcControl.Length, this.videoTrackBar.Maximum);
-            this.videoTrackBar.Value = (int)seconds;
-            vlcControl.Time = seconds;
+            long newTime = (long)Math.Min((e.X / (decimal)this.videoTrackBar.Width) * vlcControl.Length, this.videoTrackBar.Maximum);
+            this.videoTrackBar.Value = (int)newTime;
+            vlcControl.Time = newTime;
         }
     }
 }
