@@ -301,9 +301,9 @@ namespace DalteRex
 
             this.brightnessUpDown.Value = (decimal)BRIGHTNESS_DEFAULT;
             this.contrastUpDown.Value = (decimal)CONTRAST_DEFAULT;
-            this.saturationUpDown.Value = (decimal)1.0;
-            this.hueUpDown.Value = (decimal)0.0;
-            this.gammaUpDown.Value = (decimal)1.0;
+            this.saturationUpDown.Value = 1.0m;
+            this.hueUpDown.Value = 0m;
+            this.gammaUpDown.Value = 1.0m;
         }
 
         private void vlcMagnifyButton_Click(object sender, EventArgs e)
